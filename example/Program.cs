@@ -22,14 +22,16 @@ ShowLevels();
 var levels = EngineHost.Find<LevelSelection_Script>();
 levels.BtnController("LevelSelection1");
 Show("Level 1 chosen, loading: " + levels.loading.activeSelf);
-EngineHost.Run(1.2f);
+EngineHost.Run(1.1f);
 Show("Scene loaded: " + PlayerSelection_Script.loadedLevelName + " (build index " + Application.loadedLevel + ")");
 
-EngineHost.Run(0.5f);
+EngineHost.Step(0.1f);
 var gui = EngineHost.Find<GuiController>();
 Show("Enemies spawned: " + GameObject.FindGameObjectsWithTag("Flesh").Length
     + ", squad bots active: " + EngineHost.Find<botControl>().bots.Count(b => b.activeSelf)
     + ", clock " + gui.timeText.text + ", kills " + gui.enemiesText.text);
+EngineHost.Run(0.5f);
+Show("Half a second later, clock " + gui.timeText.text + ", navigator shown: " + GameObject.Find("Navigator").activeSelf);
 
 foreach (var enemy in GameObject.FindGameObjectsWithTag("Flesh"))
 {
@@ -43,12 +45,14 @@ Show("Mission complete panel: " + gui.MissionCompletePanel.activeSelf + ", missi
 Show("aztec level 2 unlocked: " + (PlayerPrefs.GetInt("aztec_Level2") == 1) + ", SelectLevel now " + PlayerPrefs.GetInt("SelectLevel"));
 
 var dog = EngineHost.Find<GameOverDogMovemet>();
-Show("Dog at " + dog.transform.position + ", " + (dog.target1.position - dog.transform.position).magnitude.ToString("F1") + " from its target");
-EngineHost.Run(5f);
-Show("Dog at " + dog.transform.position + ", " + (dog.target1.position - dog.transform.position).magnitude.ToString("F1") + " from its target");
+ShowDog();
+EngineHost.Run(4.4f);
+ShowDog();
+EngineHost.Run(1f);
+ShowDog();
 
 gui.BtnController("Menu");
-EngineHost.Run(1.2f);
+EngineHost.Run(1.1f);
 Show("Scene loaded: " + PlayerSelection_Script.loadedLevelName + " (build index " + Application.loadedLevel + ")");
 EngineHost.Run(0.2f);
 menu = EngineHost.Find<MainMenu_Script>();
@@ -62,6 +66,12 @@ void ShowLevels()
     EngineHost.Step(0.1f);
     var open = EngineHost.Find<LevelSelection_Script>().de_aztec_UnLockedButton.Select((b, i) => b.activeSelf ? (i + 1).ToString() : "-");
     Show("Only_de_aztec level panel, open levels: " + string.Join(" ", open));
+}
+
+void ShowDog()
+{
+    Show("Dog at " + dog.transform.position + ", " + (dog.target1.position - dog.transform.position).magnitude.ToString("F1")
+        + " from target 1, " + (dog.target2.position - dog.transform.position).magnitude.ToString("F1") + " from target 2");
 }
 
 static void Show(string what)
