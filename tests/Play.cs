@@ -6,7 +6,7 @@ using Xunit;
 // The engine stand-in and the scripts' statics are shared: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Loads a scene of the example's host part from a fresh start, as a new install would.</summary>
+/// <summary>Loads the example's scenes from a fresh install and drives them as a player would.</summary>
 static class Play
 {
     static Play()
@@ -14,13 +14,12 @@ static class Play
         Scenes.Register();
     }
 
-    public static void Scene(string name, int level = 0, int bots = 0)
+    /// <summary>A fresh install: no saved prefs, the statics as at launch.</summary>
+    public static void Fresh()
     {
         PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetInt("SelectLevel", level);
-        PlayerPrefs.SetInt("Bots", bots);
         Time.timeScale = 1;
-        PlayerSelection_Script.loadedLevelName = name;
+        PlayerSelection_Script.loadedLevelName = null;
         SliderController.dogSelection = false;
         WeaponCaches.IsHealth = WeaponCaches.IsWeapon = false;
         Advertisement.ready = true;
@@ -28,12 +27,47 @@ static class Play
         EventSystem.current.currentSelectedGameObject = null;
         EngineHost.openedURL = null;
         EngineHost.quitAsked = false;
-        EngineHost.Load(name);
+    }
+
+    /// <summary>Loads the scene as Loading would, and plays its first frame.</summary>
+    public static void Load(string scene)
+    {
+        PlayerSelection_Script.loadedLevelName = scene;
+        EngineHost.Load(scene);
         EngineHost.Step(0.1f);
+    }
+
+    public static void Menu()
+    {
+        Fresh();
+        Load("Menu");
+    }
+
+    public static GuiController Map(string map = "Only_de_aztec", int level = 0)
+    {
+        Fresh();
+        PlayerPrefs.SetInt("SelectLevel", level);
+        Load(map);
+        return Find<GuiController>();
     }
 
     public static T Find<T>() where T : Component
     {
         return EngineHost.Find<T>();
+    }
+
+    /// <summary>Clicks the named button: the EventSystem selects it, then its handler runs.</summary>
+    public static void Click(string button, System.Action handler)
+    {
+        EventSystem.current.currentSelectedGameObject = GameObject.Find(button);
+        handler();
+    }
+
+    public static void KillAll()
+    {
+        foreach (var enemy in GameObject.FindGameObjectsWithTag("Flesh"))
+        {
+            GameObject.Destroy(enemy);
+        }
     }
 }
