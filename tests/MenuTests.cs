@@ -128,6 +128,9 @@ public class MenuTests
     public void MapButtonOpensItsLevelsAndDogSelectionComesBackToIt()
     {
         Play.Menu();
+        var menu = Play.Find<MainMenu_Script>();
+        menu.BtnController("Play");
+        menu.BtnController("Bot Selection Next");
         var selection = Play.Find<PlayerSelection_Script>();
         selection.BtnController("Only_de_dust");
         EngineHost.Step(0.1f);
