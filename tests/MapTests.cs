@@ -25,10 +25,10 @@ public class MapTests
             PlayerPrefs.SetInt("isWeapon1Purchased", 1);
             PlayerPrefs.SetInt("isWeapon16Purchased", 1);
             Play.Load("Only_de_city");
-            var shown = Play.Find<botControl>().bots.Select(b => b.activeSelf);
+            var shown = EngineHost.Find<botControl>().bots.Select(b => b.activeSelf);
             Assert.Equal(Enumerable.Range(0, 5).Select(i => bots > 1 && i < bots), shown);
         }
-        var guns = Play.Find<SelectGun>();
+        var guns = EngineHost.Find<SelectGun>();
         Assert.True(guns.ak47behavious.haveWeapon);
         Assert.True(guns.sniperbehavious3.haveWeapon);
         Assert.Equal(2, typeof(SelectGun).GetFields().Select(f => f.GetValue(guns)).OfType<WeaponBehavior>().Count(w => w.haveWeapon));
@@ -50,7 +50,7 @@ public class MapTests
         foreach (var e in expected)
         {
             Play.Map("Only_de_nuke", e.level);
-            var anim = Play.Find<AnimatorControllers>().anim;
+            var anim = EngineHost.Find<AnimatorControllers>().anim;
             Assert.Equal((e.level, e.walk, e.run, e.bomb), (e.level, anim.GetBool("IDleWalk"), anim.GetBool("IDleRun"), anim.GetBool("BombFixing")));
         }
     }
@@ -59,7 +59,7 @@ public class MapTests
     public void AllEnemiesGoneCompletesTheMissionAndHidesTheNavigator()
     {
         var gui = Play.Map();
-        var navigator = Play.Find<CameraNavigator>().navigator;
+        var navigator = EngineHost.Find<CameraNavigator>().navigator;
         Assert.True(navigator.activeSelf);
         gui.BtnController("Pause");
         EngineHost.Step(0.1f);
@@ -83,7 +83,7 @@ public class MapTests
     public void TimeRunningOutOrTwoHitPointsEndTheGame()
     {
         var gui = Play.Map();
-        var player = Play.Find<FPSPlayer>();
+        var player = EngineHost.Find<FPSPlayer>();
         player.hitPoints = 3;
         EngineHost.Run(3f);
         Assert.False(GuiController.gameOver);
@@ -96,7 +96,7 @@ public class MapTests
         Play.Map();
         GameController.timeCount = 0.05f;
         EngineHost.Run(0.2f);
-        Assert.Equal(0, Play.Find<FPSPlayer>().hitPoints);
+        Assert.Equal(0, EngineHost.Find<FPSPlayer>().hitPoints);
         Assert.Equal(0, GameController.timeCount);
         EngineHost.Run(2f);
         Assert.True(GuiController.gameOver);
@@ -169,23 +169,23 @@ public class MapTests
         gui.BtnController("Restart");
         gui.BtnController("Menu");
         EngineHost.Run(1.5f);
-        Assert.Same(gui, Play.Find<GuiController>());
+        Assert.Same(gui, EngineHost.Find<GuiController>());
 
         gui.BtnController("Pause");
         gui.BtnController("Restart");
         EngineHost.Step(0.1f);
-        Assert.NotSame(gui, Play.Find<GuiController>());
+        Assert.NotSame(gui, EngineHost.Find<GuiController>());
         EngineHost.Step(0.1f);
         Assert.Equal(1, Time.timeScale);
         Assert.False(GuiController.pause);
 
-        gui = Play.Find<GuiController>();
+        gui = EngineHost.Find<GuiController>();
         gui.GameOverPanel.SetActive(true);
         gui.BtnController("Menu");
         EngineHost.Run(1.1f);
         Assert.Equal("Menu", PlayerSelection_Script.loadedLevelName);
         Assert.Equal(0, Application.loadedLevel);
-        Assert.True(Play.Find<MainMenu_Script>().gameObject.activeSelf);
+        Assert.True(EngineHost.Find<MainMenu_Script>().gameObject.activeSelf);
 
         gui = Play.Map("Only_de_city", 2);
         gui.MissionCompletePanel.SetActive(true);
@@ -229,7 +229,7 @@ public class MapTests
     public void DogWalksBetweenItsTargetsAfterMissionComplete()
     {
         Play.Map();
-        var dog = Play.Find<GameOverDogMovemet>();
+        var dog = EngineHost.Find<GameOverDogMovemet>();
         var start = dog.transform.position;
         EngineHost.Run(2f);
         Assert.Equal(start, dog.transform.position);
@@ -258,7 +258,7 @@ public class MapTests
     public void AlertHidesItselfAfterFourSecondsEachTimeItShows()
     {
         Play.Map();
-        var alert = Play.Find<AlertDisable>().gameObject;
+        var alert = EngineHost.Find<AlertDisable>().gameObject;
         EngineHost.Run(3.8f);
         Assert.True(alert.activeSelf);
         EngineHost.Run(0.2f);

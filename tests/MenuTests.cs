@@ -10,7 +10,7 @@ public class MenuTests
     public void MainMenuButtonsOpenTheirScreens()
     {
         Play.Menu();
-        var menu = Play.Find<MainMenu_Script>();
+        var menu = EngineHost.Find<MainMenu_Script>();
 
         menu.BtnController("Rate");
         Assert.Contains("/store/apps/details?id=", EngineHost.openedURL);
@@ -45,7 +45,7 @@ public class MenuTests
     public void FinishedVideoCreditsCoinsAndMissingVideoShowsNotice()
     {
         Play.Menu();
-        var menu = Play.Find<MainMenu_Script>();
+        var menu = EngineHost.Find<MainMenu_Script>();
         menu.WatchVideo("100");
         Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins"));
         Assert.True(menu.gos_Cong.activeSelf);
@@ -65,7 +65,7 @@ public class MenuTests
     public void SkippedVideoGivesNothingAndFailedOneOnlyCongratulates()
     {
         Play.Menu();
-        var menu = Play.Find<MainMenu_Script>();
+        var menu = EngineHost.Find<MainMenu_Script>();
         Advertisement.result = ShowResult.Skipped;
         menu.WatchVideo("100");
         Assert.False(menu.gos_Cong.activeSelf);
@@ -80,9 +80,9 @@ public class MenuTests
     {
         Play.Menu();
         PlayerPrefs.SetInt("TotalCoins", 400);
-        Play.Find<MainMenu_Script>().BtnController("Play");
+        EngineHost.Find<MainMenu_Script>().BtnController("Play");
         EngineHost.Step(0.1f);
-        var shop = Play.Find<botManager>();
+        var shop = EngineHost.Find<botManager>();
 
         shop.botControl(1);
         Assert.Equal(300, PlayerPrefs.GetInt("TotalCoins"));
@@ -114,9 +114,9 @@ public class MenuTests
         Assert.Equal("Equip", shop.twotext.text);
 
         Play.Load("Menu");
-        Play.Find<MainMenu_Script>().BtnController("Play");
+        EngineHost.Find<MainMenu_Script>().BtnController("Play");
         EngineHost.Step(0.1f);
-        shop = Play.Find<botManager>();
+        shop = EngineHost.Find<botManager>();
         Assert.Equal("Equip", shop.twotext.text);
         Assert.Equal("Equiped", shop.threetext.text);
         Assert.Equal("500", shop.fivetext.text);
@@ -128,13 +128,13 @@ public class MenuTests
     public void MapButtonOpensItsLevelsAndDogSelectionComesBackToIt()
     {
         Play.Menu();
-        var menu = Play.Find<MainMenu_Script>();
+        var menu = EngineHost.Find<MainMenu_Script>();
         menu.BtnController("Play");
         menu.BtnController("Bot Selection Next");
-        var selection = Play.Find<PlayerSelection_Script>();
+        var selection = EngineHost.Find<PlayerSelection_Script>();
         selection.BtnController("Only_de_dust");
         EngineHost.Step(0.1f);
-        var levels = Play.Find<LevelSelection_Script>();
+        var levels = EngineHost.Find<LevelSelection_Script>();
         Assert.Equal("Only_de_dust", PlayerSelection_Script.loadedLevelName);
         Assert.True(levels.gameObject.activeSelf);
         Assert.True(levels.de_dust.activeSelf);
@@ -145,20 +145,20 @@ public class MenuTests
         gui.BtnController("DogSelection");
         EngineHost.Run(1.2f);
         Assert.Equal(0, Application.loadedLevel);
-        Assert.True(Play.Find<PlayerSelection_Script>().gameObject.activeSelf);
-        Assert.False(Play.Find<MainMenu_Script>().gameObject.activeSelf);
+        Assert.True(EngineHost.Find<PlayerSelection_Script>().gameObject.activeSelf);
+        Assert.False(EngineHost.Find<MainMenu_Script>().gameObject.activeSelf);
 
         SliderController.dogSelection = false;
         Play.Load("Menu");
-        Assert.True(Play.Find<MainMenu_Script>().gameObject.activeSelf);
-        Assert.False(Play.Find<PlayerSelection_Script>().gameObject.activeSelf);
+        Assert.True(EngineHost.Find<MainMenu_Script>().gameObject.activeSelf);
+        Assert.False(EngineHost.Find<PlayerSelection_Script>().gameObject.activeSelf);
     }
 
     [Fact]
     public void LevelPanelShowsEachMapsOwnUnlocksAndStartsLoading()
     {
         Play.Menu();
-        var levels = Play.Find<LevelSelection_Script>();
+        var levels = EngineHost.Find<LevelSelection_Script>();
         levels.gameObject.SetActive(true);
         var maps = new[] { levels.de_aztec, levels.de_city, levels.de_dust, levels.de_nuke };
         var unlocked = new[] { levels.de_aztec_UnLockedButton, levels.de_city_UnLockedButton, levels.de_dust_UnLockedButton, levels.de_nuke_UnLockedButton };
@@ -196,12 +196,12 @@ public class MenuTests
     {
         Play.Menu();
         PlayerSelection_Script.loadedLevelName = "Only_de_nuke";
-        Play.Find<Loading>().gameObject.SetActive(true);
+        EngineHost.Find<Loading>().gameObject.SetActive(true);
         EngineHost.Run(0.9f);
         Assert.Equal(0, Application.loadedLevel);
         EngineHost.Run(0.2f);
         Assert.Equal(4, Application.loadedLevel);
-        Assert.NotNull(Play.Find<GameController>());
+        Assert.NotNull(EngineHost.Find<GameController>());
     }
 
     [Fact]
@@ -211,7 +211,7 @@ public class MenuTests
         PlayerPrefs.SetInt("isWeapon2Purchased", 1);
         PlayerPrefs.SetInt("isHealth1Purchased", 1);
         PlayerPrefs.SetInt("TotalCoins", 450);
-        var shop = Play.Find<WeaponCaches>();
+        var shop = EngineHost.Find<WeaponCaches>();
         shop.AttachmentSystem.SetActive(true);
         EngineHost.Step(0.1f);
         Assert.Equal(new[] { "Free", "100", "Purchased", "300" }, shop.WeaponText.Take(4).Select(t => t.text));
@@ -262,7 +262,7 @@ public class MenuTests
     {
         Play.Menu();
         PlayerPrefs.SetInt("TotalCoins", 400);
-        var shop = Play.Find<WeaponCaches>();
+        var shop = EngineHost.Find<WeaponCaches>();
         shop.AttachmentSystem.SetActive(true);
         EngineHost.Step(0.1f);
 

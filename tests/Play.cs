@@ -48,12 +48,7 @@ static class Play
         Fresh();
         PlayerPrefs.SetInt("SelectLevel", level);
         Load(map);
-        return Find<GuiController>();
-    }
-
-    public static T Find<T>() where T : Component
-    {
-        return EngineHost.Find<T>();
+        return EngineHost.Find<GuiController>();
     }
 
     /// <summary>Clicks the named button: the EventSystem selects it, then its handler runs.</summary>

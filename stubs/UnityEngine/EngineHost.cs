@@ -23,7 +23,7 @@ namespace UnityEngine
 
         const double Epsilon = 1e-6;
         static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
-        static List<GameObject> objects = new List<GameObject>();
+        static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Pending> invokes = new List<Pending>();
         static readonly List<Pending> routines = new List<Pending>();
         static bool building;
