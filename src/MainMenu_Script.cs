@@ -101,7 +101,7 @@ public class MainMenu_Script : MonoBehaviour
     /// </summary>
     IEnumerator ShowAdWhenReady(ShowOptions options)
     {
-        if (Advertisement.IsReady())
+        if (Advertisement.IsReady(zoneId))
         {
             Advertisement.Show(zoneId, options);
 

@@ -87,13 +87,20 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        // Not Unity API: a video is ready and is watched to the end unless a test's own call says otherwise.
+        // Not Unity API: a video is ready and is watched to the end unless a test's own call says otherwise;
+        // a placement named in notLoaded is not ready, and showing it fails.
         public static bool ready = true;
+        public static readonly System.Collections.Generic.HashSet<string> notLoaded = new System.Collections.Generic.HashSet<string>();
         public static ShowResult result = ShowResult.Finished;
 
         public static bool IsReady()
         {
             return ready;
+        }
+
+        public static bool IsReady(string placementId)
+        {
+            return ready && !notLoaded.Contains(placementId);
         }
 
         public static void Show()
@@ -103,8 +110,9 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions options)
         {
-            Debug.Log("Ad asked for: Unity Ads " + placementId + ", " + result);
-            options.resultCallback(result);
+            ShowResult shown = IsReady(placementId) ? result : ShowResult.Failed;
+            Debug.Log("Ad asked for: Unity Ads " + placementId + ", " + shown);
+            options.resultCallback(shown);
         }
     }
 }

@@ -59,6 +59,13 @@ public class MenuTests
         EngineHost.Run(0.1f);
         Assert.False(menu.gos_VideoNotAvaiable.activeSelf);
         Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins"));
+
+        // The default placement is ready, the rewarded one is not loaded yet.
+        Advertisement.ready = true;
+        Advertisement.notLoaded.Add("rewardedVideo");
+        menu.WatchVideo("100");
+        Assert.False(menu.gos_Cong.activeSelf);
+        Assert.True(menu.gos_VideoNotAvaiable.activeSelf);
     }
 
     [Fact]

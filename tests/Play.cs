@@ -23,6 +23,7 @@ static class Play
         SliderController.dogSelection = false;
         WeaponCaches.IsHealth = WeaponCaches.IsWeapon = false;
         Advertisement.ready = true;
+        Advertisement.notLoaded.Clear();
         Advertisement.result = ShowResult.Finished;
         EventSystem.current.currentSelectedGameObject = null;
         EngineHost.openedURL = null;
