@@ -41,7 +41,6 @@ public class MainMenu_Script : MonoBehaviour
                 Invoke("adrequest", 0.5f);
                 break;
             case "Rate":
-                string packageName = string.Empty;
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.shooter");
                 break;
             case "Bot Selection Next":
@@ -53,7 +52,6 @@ public class MainMenu_Script : MonoBehaviour
                 this.gameObject.SetActive(true);
                 break;
             case "More":
-                string more = string.Empty;
                 Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
                 break;
             case "Attachments":
