@@ -115,7 +115,7 @@ public class WeaponCaches : MonoBehaviour
             // "Back" hides AttachmentSystem and brings gos_Menu back. The tab flags are left as
             // they were.
             AttachmentSystem.SetActive(false);
-            gos_Menu.gameObject.SetActive(true);
+            gos_Menu.SetActive(true);
         }
     }
 
