@@ -91,21 +91,21 @@ public class GuiController : MonoBehaviour {
             totalScoreText.text = PlayerPrefs.GetInt("TotalCoins") + "$";
 
             //---(Time)care of  clock--//
-            string min = null;
+            string clock = null;
             // Example: 125.7 seconds gives 2 minutes and 5 seconds, shown as "02:05". Minutes
             // always get a leading "0", so 480 shows "08:00".
-            int time = (int)GameController.timeCount % 60;
-            int min1 = (int)GameController.timeCount / 60;
-            if (time < 10)
+            int seconds = (int)GameController.timeCount % 60;
+            int minutes = (int)GameController.timeCount / 60;
+            if (seconds < 10)
             {
-                min = "0" + min1 + ":0" + time;
+                clock = "0" + minutes + ":0" + seconds;
             }
             else
             {
-                min = "0" + min1 + ":" + time;
+                clock = "0" + minutes + ":" + seconds;
             }
-            timeText.text = min;
-            // Below 10 seconds the clock turns red. No shown code sets it back.
+            timeText.text = clock;
+            // Below 10 seconds the clock turns red, and it stays red until the scene reloads.
             if(GameController.timeCount<10)
             {
                 timeText.color = Color.red;
