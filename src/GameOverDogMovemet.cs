@@ -11,7 +11,7 @@ public class GameOverDogMovemet : MonoBehaviour {
 
 	float rotationSpeed = 3f;
 	float moveSpeed = 2f;
-	float number=1;
+	float targetNumber=1;
 
 	RaycastHit hit;
 
@@ -58,9 +58,9 @@ public class GameOverDogMovemet : MonoBehaviour {
 
 	void DogMoveAfterGameOver()
 	{
-		// number switches between 1 and 2, so the dog walks back and forth between target1 and
-		// target2. It turns around once it is within 1 unit of a target.
-		if(number==1)
+		// targetNumber switches between 1 and 2, so the dog walks back and forth between target1
+		// and target2. It turns around once it is within 1 unit of a target.
+		if(targetNumber==1)
 		{
 		float distance1 = (target1.position - transform.position).magnitude;
 		if (distance1 > 1f) {
@@ -75,23 +75,23 @@ public class GameOverDogMovemet : MonoBehaviour {
 		if(distance1<1f)
 				{
 				
-				number=2f;
+				targetNumber=2f;
 				}
 		}
 
-		else if(number==2)
+		else if(targetNumber==2)
 		{
-		float distance1 = (target2.position - transform.position).magnitude;
-		if (distance1 > 1f) {
+		float distance2 = (target2.position - transform.position).magnitude;
+		if (distance2 > 1f) {
 				transform.GetComponent<Animation>().Play("walk");
 			Vector3 direction = target2.position - transform.position;
 			transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation (direction), rotationSpeed * Time.deltaTime);
 			
 			transform.position+=transform.forward*moveSpeed*Time.deltaTime;
 		}
-		if(distance1<1f)
+		if(distance2<1f)
 				{
-				number=1f;
+				targetNumber=1f;
 				}
 		}
 	}
