@@ -12,8 +12,8 @@ public class EnemySpawner : MonoBehaviour {
 	void Awake () {
 	     for(int i =0;i<enemies.Length;i++)
 		 {
-			// Spawns minimumEnemies plus the level number, capped by the spawn points: with the
-			// default 8, level 3 spawns 11.
+			// Spawns minimumEnemies plus the "SelectLevel" index, capped by the spawn points: with
+			// the default 8, index 3 (level 4) spawns 11.
 			if(i<minimumEnemies+PlayerPrefs.GetInt("SelectLevel"))
 			{ 
 			Instantiate(enemyPref,enemies[i].transform.position,Quaternion.identity);
